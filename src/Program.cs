@@ -13,6 +13,17 @@ using ZedGraph;
 
 namespace MilaTro
 {
+	internal static class Program
+	{
+		[STAThread]
+		static void Main()
+		{
+			Application.EnableVisualStyles();
+			Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new Main());
+		}
+	}
+
 	internal class Authorize
 	{
 		public enum AccessType

@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using MilaTro;
+using Xunit;
+
+namespace MilaTro.Tests
+{
+	public class StartTests
+	{
+		[Fact]
+		public void EnterCodeRefusesACodeTheLicenceServerDoesNotAccept()
+		{
+			Main frm = Harness.CreateMain();
+			string strStored = (string)Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Access").GetValue("Code", "");
+
+			Harness.Dialogs dlg = Harness.Answer();
+			dlg.When<Code>(f => { f.SetCode("NOT-A-CODE"); Harness.Get<Button>(f, "btnOK").PerformClick(); })
+				.Message()
+				.When<Code>(f => Harness.Get<Button>(f, "btnCancel").PerformClick())
+				.Run(() => Harness.Click(frm, "mHelpCode_Click"));
+
+			Assert.Contains("not valid", dlg.Messages[0]);
+			Assert.Equal("", Harness.Get<string>(frm, "strActivationCode"));
+			Assert.Equal(strStored, (string)Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Access").GetValue("Code", ""));
+			frm.Dispose();
+		}
+
+		[Fact]
+		public void StartsBehindTheCheck()
+		{
+			Main frm = Harness.CreateMain();
+			Harness.Start(frm);
+			object db = Harness.Get<object>(frm, "dbData");
+			Assert.Equal("Open", db.GetType().GetProperty("State").GetValue(db, null).ToString());
+			Assert.NotEmpty(Harness.Rows("Database.mdb", "SELECT Symbol FROM COMPANIES"));
+			frm.Close();
+		}
+	}
+}
