@@ -17,9 +17,23 @@ namespace MilaTro
 			return strActiveMarket;
 		}
 
+		/// <summary>
+		/// The symbol suffix of the market that the Settings dialog saves; the United States, or no
+		/// market, has none.
+		/// </summary>
 		private string GetMarketCode(string strMarket)
 		{
-			return "";
+			switch (strMarket)
+			{
+				case "Canada":
+					return "TO";
+				case "United Kingdom":
+					return "L";
+				case "Australia":
+					return "AX";
+				default:
+					return "";
+			}
 		}
 
 		private void btnFind_Click(object sender, EventArgs e)
