@@ -346,6 +346,7 @@ namespace MilaTro
 				}while (count > 0);
 
 				strRet = Builder.ToString();
+				Resp.Close();
 			}
 			catch(Exception)
 			{

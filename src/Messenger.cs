@@ -124,6 +124,7 @@ namespace MilaTro
 				} while (nCount > 0);
 
 				strHTML = sb.ToString();
+				pResponse.Close();
 			}
 			catch (Exception)
 			{

@@ -40,6 +40,7 @@ namespace MilaTro
 					// loads.
 					xmlStockNews.XmlResolver = null;
 					xmlStockNews.Load(ReceiveStream);
+					myResponse.Close();
 				
 					//Procitaj rss
 					XmlNodeList nodeNews = xmlStockNews.SelectNodes("rss/channel/item");

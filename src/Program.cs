@@ -198,6 +198,7 @@ namespace MilaTro
 				} while (count > 0);
 
 				strHTML = sb.ToString();
+				httpResponse.Close();
 			}
 			catch (Exception ) {}
 

@@ -651,6 +651,7 @@ namespace MilaTro
 				}while (count > 0);
 
 				strRet = Builder.ToString();
+				Resp.Close();
 			}
 			catch(Exception)
 			{

@@ -45,6 +45,7 @@ namespace MilaTro
 					while (nRead > 0);
 
 					pFileOut.Close();
+					pResponse.Close();
 
 					nProgress = nTotalProgress;
 					bDownloaded = true;
