@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Net;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MilaTro;
@@ -17,10 +16,6 @@ namespace MilaTro.Tests
 		/// </summary>
 		static Main Start(string strSymbol, string strPeriod = "3 Months")
 		{
-			// Updater, Messenger and NewsLoader never close their responses, and under Mono each one
-			// keeps one of the web stand-in's two connections, so a second start in one run would
-			// wait on the update check until it timed out.
-			ServicePointManager.FindServicePoint(new Uri("http://www.vendor-site.example/"), WebRequest.DefaultWebProxy).ConnectionLimit = 100;
 			RegistryKey rk = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
 			foreach (string strName in "CSTO CSTOD CFSTO CFSTOD CMA26 CMA50 CMA200 CBB CMACD CMACDS CMACDH CV CVMA CRV CVAD CVADMA".Split(' '))
 				rk.SetValue(strName, 1);
