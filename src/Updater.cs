@@ -143,6 +143,9 @@ namespace MilaTro
 				} while (nCount > 0);
 
 				strHTML = sb.ToString();
+				// An open response keeps its connection: after two, the next request to the host
+				// waits until it times out.
+				pResponse.Close();
 			}
 			catch (Exception)
 			{
