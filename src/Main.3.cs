@@ -406,6 +406,8 @@ namespace MilaTro
                     bLTSignal = Convert.ToBoolean(oRegKey.GetValue("LTSignal", 1));
                     bSTSignal = Convert.ToBoolean(oRegKey.GetValue("STSignal", 1));
                     bDTSignal = Convert.ToBoolean(oRegKey.GetValue("DTSignal", 0));
+                    nLStopLoss = Convert.ToDouble(oRegKey.GetValue("LStopLoss", 8));
+                    nSStopLoss = Convert.ToDouble(oRegKey.GetValue("SStopLoss", 8));
                 }
                 catch (Exception) { }
                 finally { oRegKey.Close(); }
