@@ -346,6 +346,8 @@ namespace MilaTro
 				}while (count > 0);
 
 				strRet = Builder.ToString();
+				// Closing the response frees its connection; a host allows only two open ones.
+				Resp.Close();
 			}
 			catch(Exception)
 			{

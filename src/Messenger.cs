@@ -124,6 +124,8 @@ namespace MilaTro
 				} while (nCount > 0);
 
 				strHTML = sb.ToString();
+				// Closing the response frees its connection; a host allows only two open ones.
+				pResponse.Close();
 			}
 			catch (Exception)
 			{
