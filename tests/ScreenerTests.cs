@@ -126,6 +126,13 @@ namespace MilaTro.Tests
 			Assert.False(Harness.Get<bool>(frm, "bSTSignal"));
 			Assert.True(Harness.Get<bool>(frm, "bDTSignal"));
 			frm.Close();
+
+			// OK kept the horizons in Settings too: back to the defaults for the tests that follow.
+			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Settings");
+			oRegKey.SetValue("LTSignal", 1);
+			oRegKey.SetValue("STSignal", 1);
+			oRegKey.SetValue("DTSignal", 0);
+			oRegKey.Close();
 		}
 	}
 }
