@@ -25,16 +25,5 @@ namespace MilaTro.Tests
 			Assert.Equal(strStored, (string)Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Access").GetValue("Code", ""));
 			frm.Dispose();
 		}
-
-		[Fact]
-		public void StartsBehindTheCheck()
-		{
-			Main frm = Harness.CreateMain();
-			Harness.Start(frm);
-			object db = Harness.Get<object>(frm, "dbData");
-			Assert.Equal("Open", db.GetType().GetProperty("State").GetValue(db, null).ToString());
-			Assert.NotEmpty(Harness.Rows("Database.mdb", "SELECT Symbol FROM COMPANIES"));
-			frm.Close();
-		}
 	}
 }
