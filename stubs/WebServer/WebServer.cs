@@ -58,9 +58,9 @@ namespace MilaTro.WebServer
 
 	class Reply
 	{
-		public int Status = 200;
-		public string Type = "text/html";
-		public byte[] Body;
+		public readonly int Status;
+		public readonly string Type;
+		public readonly byte[] Body;
 		public Reply(string body, string type = "text/html", int status = 200) : this(Encoding.UTF8.GetBytes(body), type, status) { }
 		public Reply(byte[] body, string type, int status) { Body = body; Type = type; Status = status; }
 	}
@@ -206,6 +206,11 @@ namespace MilaTro.WebServer
 
 		// ---------------------------------------------------------------- HTTP
 
+		/// <summary>
+		/// Answers one request and closes the connection. Mono reads Proxy-Connection, not Connection, on a proxied
+		/// response: without "Proxy-Connection: close" it keeps the closed connection for the next request, which then
+		/// fails now and again. (Mono frees a connection only once its response is closed, so callers must close theirs.)
+		/// </summary>
 		static void Serve(TcpClient client)
 		{
 			string first = "";
@@ -215,16 +220,18 @@ namespace MilaTro.WebServer
 				{
 					NetworkStream stream = client.GetStream();
 					stream.ReadTimeout = 10000;
-					string[] head = ReadHead(stream).Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
+					string text = ReadHead(stream);
+					if (text == null) return;
+					string[] head = text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None);
 					first = head[0];
-					Reply r = Answer(head);
-					string reason = r.Status == 200 ? "OK" : r.Status == 404 ? "Not Found" : "Bad Request";
+					Reply r;
+					try { r = Answer(head); }
+					catch (Exception e) { r = new Reply("Server error: " + e.Message + "\n", "text/plain", 500); }
+					string reason = r.Status == 200 ? "OK" : r.Status == 404 ? "Not Found" : r.Status == 500 ? "Internal Server Error" : "Bad Request";
 					byte[] top = Encoding.ASCII.GetBytes("HTTP/1.1 " + r.Status + " " + reason + "\r\nContent-Type: " + r.Type +
-						"\r\nContent-Length: " + r.Body.Length + "\r\nConnection: close\r\n\r\n");
-					stream.Write(top, 0, top.Length);
-					if (!first.StartsWith("HEAD ", StringComparison.OrdinalIgnoreCase))
-						stream.Write(r.Body, 0, r.Body.Length);
-					stream.Flush();
+						"\r\nContent-Length: " + r.Body.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
+					byte[] all = first.StartsWith("HEAD ", StringComparison.OrdinalIgnoreCase) ? top : top.Concat(r.Body).ToArray();
+					stream.Write(all, 0, all.Length);
 					client.Client.Shutdown(SocketShutdown.Send);
 					Console.Error.WriteLine(r.Status + " " + first);
 				}
@@ -235,21 +242,19 @@ namespace MilaTro.WebServer
 			}
 		}
 
+		/// <summary>The request head up to its blank line, or null when the client has closed the connection.</summary>
 		static string ReadHead(NetworkStream stream)
 		{
-			var buf = new List<byte>();
-			var chunk = new byte[4096];
-			while (buf.Count < 65536)
+			var sb = new StringBuilder();
+			int b;
+			while (sb.Length < 65536 && (b = stream.ReadByte()) >= 0)
 			{
-				int n = stream.Read(chunk, 0, chunk.Length);
-				if (n <= 0) break;
-				buf.AddRange(chunk.Take(n));
-				string text = Encoding.ASCII.GetString(buf.ToArray());
-				int end = text.IndexOf("\r\n\r\n", StringComparison.Ordinal);
-				if (end < 0) end = text.IndexOf("\n\n", StringComparison.Ordinal);
-				if (end >= 0) return text.Substring(0, end);
+				if (b == '\n' && sb.Length == 0) continue;
+				if (b == '\n' && (sb[sb.Length - 1] == '\n' || (sb[sb.Length - 1] == '\r' && sb.Length > 1 && sb[sb.Length - 2] == '\n')))
+					return sb.ToString().TrimEnd('\r', '\n');
+				if (b != '\r' || sb.Length > 0) sb.Append((char)b);
 			}
-			return Encoding.ASCII.GetString(buf.ToArray());
+			return null;
 		}
 
 		/// <summary>Reads the request line (absolute-URI proxy form, or origin form with a Host header) and dispatches.</summary>
@@ -273,7 +278,7 @@ namespace MilaTro.WebServer
 			int hash = target.IndexOf('#');
 			if (hash >= 0) target = target.Substring(0, hash);
 			int qm = target.IndexOf('?');
-			string path = Query.Decode(qm < 0 ? target : target.Substring(0, qm));
+			string path = Uri.UnescapeDataString(qm < 0 ? target : target.Substring(0, qm));
 			var q = new Query(qm < 0 ? "" : target.Substring(qm + 1));
 			return Route(host, path, q) ?? new Reply("Not found: " + host + path + "\n", "text/plain", 404);
 		}
