@@ -1092,12 +1092,22 @@ namespace MilaTro
 			if (bLoading || this.WindowState == FormWindowState.Minimized)
 				return;
 
-			SavePreference("VSplitter", wndSplitterV.SplitterDistance);
-			SavePreference("CSplitter", wndChartSplitter.SplitterDistance);
-			SavePreference("CSplitter2", wndChartSplitter2.SplitterDistance);
-			SavePreference("CVSplitter", wndVolumeSplitter.SplitterDistance);
-			SavePreference("CVSplitter2", wndVolumeSplitter2.SplitterDistance);
-			SavePreference("NSplitter", wndNewsSplitter.SplitterDistance);
+			// One key opened for all six: a resize comes many times while the window is dragged.
+			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+			if (oRegKey != null)
+			{
+				try
+				{
+					oRegKey.SetValue("VSplitter", wndSplitterV.SplitterDistance);
+					oRegKey.SetValue("CSplitter", wndChartSplitter.SplitterDistance);
+					oRegKey.SetValue("CSplitter2", wndChartSplitter2.SplitterDistance);
+					oRegKey.SetValue("CVSplitter", wndVolumeSplitter.SplitterDistance);
+					oRegKey.SetValue("CVSplitter2", wndVolumeSplitter2.SplitterDistance);
+					oRegKey.SetValue("NSplitter", wndNewsSplitter.SplitterDistance);
+				}
+				catch (Exception) { }
+				finally { oRegKey.Close(); }
+			}
 		}
 
 		private void wndChartSplitter_SplitterMoved(object sender, SplitterEventArgs e)
