@@ -27,11 +27,11 @@ namespace MilaTro.Tests
 			return frm;
 		}
 
-		static void SaveOptions(int nType, int nMarketCap, string strIndustry, string strPrice1, string strPrice2, int nRisk, int nDividend)
+		static void SaveOptions(int nType, int nMarketCap, string strIndustry, string strPrice1, string strPrice2, int nRisk, int nDividend, int nIndex = 0)
 		{
 			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Options");
 			oRegKey.SetValue("Type", nType);
-			oRegKey.SetValue("Index", 0);
+			oRegKey.SetValue("Index", nIndex);
 			oRegKey.SetValue("MarketCap", nMarketCap);
 			oRegKey.SetValue("Industry", strIndustry);
 			oRegKey.SetValue("Price1", strPrice1);
@@ -70,6 +70,16 @@ namespace MilaTro.Tests
 			Main frm = Open(false);
 			Assert.Equal(new[] { "ACME", "CRNT" }, Find(frm));
 			Assert.Equal("45.00", Harness.Get<ListView>(frm, "lstResults").Items.Cast<ListViewItem>().Single(i => i.Text == "ACME").SubItems[1].Text);
+			frm.Close();
+		}
+
+		[Fact]
+		public void AnIndexKeepsItsMembers()
+		{
+			// Any signal in the S&P 500: ACME, BLUE and CRNT; DLTA is in the SmallCap 600, EVRG in the MidCap 400.
+			SaveOptions(2, 0, "Any", "Any", "Any", 2, 0, 4);
+			Main frm = Open(false);
+			Assert.Equal(new[] { "ACME", "BLUE", "CRNT" }, Find(frm));
 			frm.Close();
 		}
 

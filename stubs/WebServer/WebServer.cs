@@ -435,7 +435,7 @@ namespace MilaTro.WebServer
 			return new Reply(sb + "</channel></rss>\n", "application/rss+xml");
 		}
 
-		/// <summary>screener.finance.yahoo.com/b: bounds min/max (empty = open), industry code sc, sorted by P/E, 20 a page from b.</summary>
+		/// <summary>screener.finance.yahoo.com/b: bounds min/max (empty = open), industry code sc, index im, sorted by P/E, 20 a page from b.</summary>
 		static Reply Screener(Query q)
 		{
 			var measures = new Dictionary<string, Func<Company, double>> {
@@ -445,6 +445,7 @@ namespace MilaTro.WebServer
 			bool down = q["z"].Length > 0;
 			var hits = Companies
 				.Where(c => sc.Length == 0 || c.S("industry_code") == sc)
+				.Where(c => q["im"].Length == 0 || c.S("indices").Split(' ').Contains(q["im"]))
 				.Where(c => measures.All(m => Within(m.Value(c), Bound(q[m.Key + "min"]), Bound(q[m.Key + "max"]))))
 				.OrderBy(c => double.IsNaN(c.N("pe")) ? 1 : 0).ThenBy(c => down ? -c.N("pe") : c.N("pe")).ThenBy(c => c.Symbol).ToList();
 			Match lead = Regex.Match(q["b"], @"^\d+");
