@@ -261,6 +261,17 @@ namespace MilaTro
 					LoadVolumeCharts(StockAnalyze);
 					LoadProfile(StockAnalyze);
 
+					// ZedGraph makes each chart's window in its constructor, before the chart has a parent, and
+					// Mono moves such a window into its panel only when the panel is shown with the chart visible.
+					// The charts start hidden, so those on a tab shown by then stayed out of sight: the shown
+					// charts are handed to their panels again.
+					foreach (ZedGraphControl ctlChart in GetCharts())
+					{
+						Control ctlPanel = ctlChart.Parent;
+						ctlPanel.Controls.Remove(ctlChart);
+						ctlPanel.Controls.Add(ctlChart);
+					}
+
 					// The news are read when their tab shows.
 					if (tabResearch.SelectedIndex == 7)
 						btnLoadNews_Click(this, EventArgs.Empty);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using MilaTro;
@@ -61,6 +62,31 @@ namespace MilaTro.Tests
 			return null;
 		}
 
+		/// <summary>
+		/// Whether the screen, where the chart stands in its panel, shows its first curve's colour.
+		/// </summary>
+		static bool OnScreen(Main frm, string strChart)
+		{
+			for (int i = 0; i < 50; i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(10);
+			}
+			ZedGraphControl ctlChart = Harness.Get<ZedGraphControl>(frm, strChart);
+			Rectangle rcChart = ctlChart.Parent.RectangleToScreen(ctlChart.Bounds);
+			int nColor = ctlChart.GraphPane.CurveList[0].Color.ToArgb();
+			using (Bitmap bmpScreen = new Bitmap(rcChart.Width, rcChart.Height))
+			{
+				using (Graphics g = Graphics.FromImage(bmpScreen))
+					g.CopyFromScreen(rcChart.Location, Point.Empty, rcChart.Size);
+				for (int x = 0; x < rcChart.Width; x++)
+					for (int y = 0; y < rcChart.Height; y++)
+						if (bmpScreen.GetPixel(x, y).ToArgb() == nColor)
+							return true;
+			}
+			return false;
+		}
+
 		[Fact]
 		public void SelectingALookedUpStockFillsEveryView()
 		{
@@ -75,6 +101,8 @@ namespace MilaTro.Tests
 			Assert.Equal("Acme Gadget Works Inc (NYSE: ACME)", Pane(frm, "ctlMChart").Title.Text);
 			Assert.Equal(2, Pane(frm, "ctlVTChart").CurveList.Count);
 			Assert.Equal(63, Pane(frm, "ctlVTChart").CurveList[0].Points.Count);
+			foreach (string strChart in new string[] { "ctlTChart", "ctlMChart", "ctlBChart" })
+				Assert.True(OnScreen(frm, strChart), strChart);
 
 			Assert.Equal("45.00", Row(frm, "lstQuote", "Last Trade"));
 			Assert.Equal("18.15", Row(frm, "lstStatistics", "Trailing P/E"));
@@ -83,6 +111,11 @@ namespace MilaTro.Tests
 			string strProfile = Harness.Get<RichTextBox>(frm, "txtProfile").Text;
 			Assert.Contains("Industry: Diversified Machinery", strProfile);
 			Assert.Contains("Web Site: http://www.acmegadget.example", strProfile);
+
+			Harness.Get<ListView>(frm, "lstLookup").Items.Add("BLUE").Selected = true;
+			Assert.Equal("Bluewater Softworks Corp (NASDAQ: BLUE)", Pane(frm, "ctlMChart").Title.Text);
+			foreach (string strChart in new string[] { "ctlTChart", "ctlMChart", "ctlBChart" })
+				Assert.True(OnScreen(frm, strChart), strChart);
 			Stop(frm);
 		}
 
