@@ -193,7 +193,7 @@ namespace MilaTro
 			return pt;
 		}
 
-		// Volume indicators of the bar at nDay over the nDays bars from it back.
+		// Volume indicators of the bar at nDay over the nDays bars from it back; the averages span nDays bars too (n is not used).
 		public VOLUMETREND GetVolumeTrend(int nDay, int nDays, int n)
 		{
 			VOLUMETREND vt = new VOLUMETREND();
@@ -217,11 +217,11 @@ namespace MilaTro
 			vt.Vol = (vt.AvgVolume > 0) ? ((STOCKDATA)Data[nDay]).Volume / vt.AvgVolume : 0;
 			vt.RelVol = (vt.AvgVolume > 0) ? (vt.Vol - 1) * 100 : 0;
 
-			// Volume: accumulation/distribution; Average: its mean over the n bars ending at nDay; *2: the day before.
+			// Volume: accumulation/distribution; Average: its nDays-bar moving average ending at nDay; *2: the day before.
 			vt.Volume = GetAccDist(nDay, nDays, ref vt.Ups, ref vt.Downs);
-			vt.Average = GetAccDistAverage(nDay, nDays, n);
+			vt.Average = GetAccDistAverage(nDay, nDays, nDays);
 			vt.Volume2 = GetAccDistAverage(nPrev, nDays, 1);
-			vt.Average2 = GetAccDistAverage(nPrev, nDays, n);
+			vt.Average2 = GetAccDistAverage(nPrev, nDays, nDays);
 
 			// Up closes for each down close; with no down close, the count of up closes.
 			vt.LSRatio = (double)vt.Ups / Math.Max(vt.Downs, 1);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -101,6 +102,9 @@ namespace MilaTro.Tests
 			Assert.Equal("Acme Gadget Works Inc (NYSE: ACME)", Pane(frm, "ctlMChart").Title.Text);
 			Assert.Equal(2, Pane(frm, "ctlVTChart").CurveList.Count);
 			Assert.Equal(63, Pane(frm, "ctlVTChart").CurveList[0].Points.Count);
+			// The A/D and its moving average.
+			CurveList clVolume = Pane(frm, "ctlVMChart").CurveList;
+			Assert.Contains(Enumerable.Range(0, 63), i => clVolume[0].Points[i].Y != clVolume[1].Points[i].Y);
 			foreach (string strChart in new string[] { "ctlTChart", "ctlMChart", "ctlBChart" })
 				Assert.True(OnScreen(frm, strChart), strChart);
 
