@@ -101,6 +101,8 @@ namespace MilaTro
 						// so the axis runs reversed to put the newest day on the right; each point's
 						// tag (its date) shows under the mouse.
 						gPane.XAxis.Scale.IsReverse = true;
+						// One day per bar: with falling X, ZedGraph's own bar width would span a tenth of the axis.
+						gPane.BarSettings.ClusterScaleWidth = 1;
 						ctlChart.IsShowPointValues = true;
 					}
 

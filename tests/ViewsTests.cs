@@ -102,9 +102,11 @@ namespace MilaTro.Tests
 			Assert.Equal("Acme Gadget Works Inc (NYSE: ACME)", Pane(frm, "ctlMChart").Title.Text);
 			Assert.Equal(2, Pane(frm, "ctlVTChart").CurveList.Count);
 			Assert.Equal(63, Pane(frm, "ctlVTChart").CurveList[0].Points.Count);
-			// The A/D and its moving average.
+			// The A/D and its moving average; each bar one day wide.
 			CurveList clVolume = Pane(frm, "ctlVMChart").CurveList;
 			Assert.Contains(Enumerable.Range(0, 63), i => clVolume[0].Points[i].Y != clVolume[1].Points[i].Y);
+			foreach (string strChart in new string[] { "ctlVTChart", "ctlVBChart", "ctlBChart" })
+				Assert.Equal(1, Pane(frm, strChart).BarSettings.ClusterScaleWidth);
 			foreach (string strChart in new string[] { "ctlTChart", "ctlMChart", "ctlBChart" })
 				Assert.True(OnScreen(frm, strChart), strChart);
 
