@@ -33,7 +33,7 @@ namespace MilaTro.WebServer
 		public double Yield { get { return N("dividend") / Last * 100; } }
 		public IEnumerable<Bar> Since(DateTime from) { return Bars.Where(b => b.Date > from); }
 		public double AvgVolume(IEnumerable<Bar> bars) { return bars.Any() ? bars.Average(b => (double)b.Volume) : 0; }
-		public bool InScan(string code) { return S("scans").Split(' ').Contains(code); }
+		public bool In(string column, string code) { return S(column).Split(' ').Contains(code); }
 	}
 
 	/// <summary>Query parameters, URL-decoded; a missing key reads as "".</summary>
@@ -445,7 +445,7 @@ namespace MilaTro.WebServer
 			bool down = q["z"].Length > 0;
 			var hits = Companies
 				.Where(c => sc.Length == 0 || c.S("industry_code") == sc)
-				.Where(c => q["im"].Length == 0 || c.S("indices").Split(' ').Contains(q["im"]))
+				.Where(c => q["im"].Length == 0 || c.In("indices", q["im"]))
 				.Where(c => measures.All(m => Within(m.Value(c), Bound(q[m.Key + "min"]), Bound(q[m.Key + "max"]))))
 				.OrderBy(c => double.IsNaN(c.N("pe")) ? 1 : 0).ThenBy(c => down ? -c.N("pe") : c.N("pe")).ThenBy(c => c.Symbol).ToList();
 			Match lead = Regex.Match(q["b"], @"^\d+");
@@ -480,7 +480,7 @@ namespace MilaTro.WebServer
 		{
 			Match vol = Regex.Match(s, @"as0,(\d+),tv_gt_(\d+)");
 			var codes = Regex.Matches(s, @"\[([a-z]{2})_eq_1\]").Cast<Match>().Select(m => m.Groups[1].Value).ToList();
-			var hits = Companies.Where(c => codes.All(c.InScan) &&
+			var hits = Companies.Where(c => codes.All(code => c.In("scans", code)) &&
 				(!vol.Success || c.AvgVolume(c.Bars.Take(int.Parse(vol.Groups[1].Value))) > ParseNum(vol.Groups[2].Value))).ToList();
 			var sb = new StringBuilder("<h2>Scan Results: " + Html(s) + "</h2>\n<p>" + hits.Count + " stocks found</p>\n");
 			sb.Append("<table>\n<tr><th>Symbol</th><th>Name</th><th>Exchange</th><th>Close</th><th>Volume</th></tr>\n");
