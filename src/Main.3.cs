@@ -278,7 +278,7 @@ namespace MilaTro
             // The finally block always closes the key.
             RegistryKey oRegKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Preferences");
             if (oRegKey == null)
-                oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+                try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
             if (oRegKey != null)
             {
                 try
@@ -394,7 +394,7 @@ namespace MilaTro
 
             RegistryKey oRegKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Settings");
             if (oRegKey == null)
-                oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Settings");
+                try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Settings"); } catch (Exception) { }
             if (oRegKey != null)
             {
                 try
@@ -481,7 +481,8 @@ namespace MilaTro
             // closed databases.
             wlTimer.Stop();
 
-            RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+            RegistryKey oRegKey = null;
+            try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
             if (oRegKey != null)
             {
                 try

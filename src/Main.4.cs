@@ -39,7 +39,7 @@ namespace MilaTro
 				{
 					// If the key can neither be opened nor created, every flag stays false and the
 					// volume charts end up hidden.
-					mKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); 
+					try { mKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
 				}
 				
 				if (mKey != null)

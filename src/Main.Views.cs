@@ -62,7 +62,7 @@ namespace MilaTro
 		{
 			RegistryKey oRegKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Preferences");
 			if (oRegKey == null)
-				oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+				try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
 			if (oRegKey != null)
 			{
 				// The defaults are those of the Preferences dialog.
@@ -303,7 +303,7 @@ namespace MilaTro
 
 				RegistryKey mKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Preferences");
 				if (mKey == null)
-					mKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+					try { mKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
 				if (mKey != null)
 				{
 					// The defaults are those of the Indicators and Preferences dialogs.
@@ -1106,7 +1106,8 @@ namespace MilaTro
 				return;
 
 			// One key opened for all six: a resize comes many times while the window is dragged.
-			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+			RegistryKey oRegKey = null;
+			try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
 			if (oRegKey != null)
 			{
 				try
@@ -1161,7 +1162,8 @@ namespace MilaTro
 
 		private void SavePreference(string strName, object oValue)
 		{
-			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences");
+			RegistryKey oRegKey = null;
+			try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Preferences"); } catch (Exception) { }
 			if (oRegKey != null)
 			{
 				try

@@ -720,7 +720,7 @@ namespace MilaTro
 			//Load Registry...
 			RegistryKey regkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MilaTro\\Options");
 			if (regkey == null)
-				regkey = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Options");
+				try { regkey = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Options"); } catch (Exception) { }
 
 			if (regkey != null)
 			{
@@ -830,7 +830,8 @@ namespace MilaTro
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
 			//Save Registry
-			RegistryKey regkey1 = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Options");
+			RegistryKey regkey1 = null;
+			try { regkey1 = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Options"); } catch (Exception) { }
 			if (regkey1 != null)
 			{
 				try
@@ -904,7 +905,7 @@ namespace MilaTro
 
 				// The horizon flags are also kept in the Settings key, but only when the Options
 				// key could be opened.
-				regkey1 = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Settings");
+				try { regkey1 = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Settings"); } catch (Exception) { regkey1 = null; }
 				if (regkey1 != null)
 				{
 					try

@@ -106,7 +106,7 @@ namespace MilaTro
 			// first run every button shows its default below.
 			Microsoft.Win32.RegistryKey soft = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\MilaTro\\Preferences");
 			if (soft == null)
-				soft = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences");
+				try { soft = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences"); } catch (Exception) { }
 			// If the key cannot be opened or created, the buttons keep their designer colors.
 			if(soft != null)
 			{
@@ -175,7 +175,8 @@ namespace MilaTro
 			// CreateSubKey opens the key for writing whether or not it already exists. The value
 			// names here must match the load list in the constructor one for one, or a saved color
 			// is never read back.
-			Microsoft.Win32.RegistryKey soft = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences");
+			Microsoft.Win32.RegistryKey soft = null;
+			try { soft = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences"); } catch (Exception) { }
 			if(soft != null)
 			{
 				// A failing write is swallowed, so the values before it stay written and the rest

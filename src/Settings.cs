@@ -246,7 +246,8 @@ namespace MilaTro
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			RegistryKey oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Settings");
+			RegistryKey oRegKey = null;
+			try { oRegKey = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\MilaTro\Settings"); } catch (Exception) { }
 			if (oRegKey != null)
 			{
 				try

@@ -241,7 +241,7 @@ namespace MilaTro
 			RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\MilaTro\\Preferences");
 
 			if (rk == null)
-				rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences");
+				try { rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences"); } catch (Exception) { }
 
 			if (rk != null)
 			{
@@ -345,7 +345,8 @@ namespace MilaTro
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			RegistryKey rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences");
+			RegistryKey rk = null;
+			try { rk = Registry.LocalMachine.CreateSubKey("SOFTWARE\\MilaTro\\Preferences"); } catch (Exception) { }
 
 			if (rk != null)
 			{
