@@ -354,8 +354,6 @@ namespace MilaTro
 				if (bCVAD)
 				{
 					GraphTop.AddCurve("Volume Accumulation/Distribution", ptlVolumeListM, mCVADC, ZedGraph.SymbolType.None);
-					// Only the accumulation/distribution line reopens this pane. The average line
-					// alone leaves the previous state.
 					this.wndVolumeSplitter2.Panel1Collapsed = false;
 				}
 
@@ -363,6 +361,7 @@ namespace MilaTro
 				if (bCVADMA)
 				{
 					GraphTop.AddCurve(nVMADay+"-Day MA", ptlAvgVolumeListM, mCVADMAC, ZedGraph.SymbolType.None);
+					this.wndVolumeSplitter2.Panel1Collapsed = false;
 				}
 				if (!bCVAD && !bCVADMA)
 				{
@@ -396,9 +395,9 @@ namespace MilaTro
 				{
 					this.wndVolumeSplitter2.Panel2Collapsed = true;
 				}
-				// The outer lower pane stays open for relative volume or the
-				// accumulation/distribution line, but not for the average line alone.
-				if (!bCRV && !bCVAD)
+				// The outer lower pane stays open for relative volume or either
+				// accumulation/distribution line.
+				if (!bCRV && !bCVAD && !bCVADMA)
 				{
 					this.wndVolumeSplitter.Panel2Collapsed = true;
 				}
@@ -412,9 +411,8 @@ namespace MilaTro
 				this.ctlVMChart.AxisChange();
 				this.ctlVBChart.AxisChange();
 
-				// m_bVolume and visibility depend on four flags; the accumulation/distribution
-				// average alone does not keep the charts shown.
-				if (!bCV && !bCVMA && !bCRV && !bCVAD)
+				// Any one series keeps m_bVolume set and the charts shown.
+				if (!bCV && !bCVMA && !bCRV && !bCVAD && !bCVADMA)
 				{
 					this.m_bVolume = false;
 					this.ctlVTChart.Visible = false;

@@ -142,6 +142,19 @@ namespace MilaTro.Tests
 			}).Run(() => Harness.Click(frm, "btnChartIndicators_Click"));
 			Assert.Equal(2, Pane(frm, "ctlBChart").CurveList.Count);
 			Assert.Equal(21, Pane(frm, "ctlBChart").CurveList[0].Points.Count);
+
+			// The A/D average alone, after every volume series was off, opens its pane again.
+			foreach (string strOn in new string[] { "", "chkCVADMA" })
+				Harness.Answer().When<VolumeIndicators>(f =>
+				{
+					foreach (string strBox in "chkCV chkCVMA chkCRV chkCVAD chkCVADMA".Split(' '))
+						Harness.Get<CheckBox>(f, strBox).Checked = strBox == strOn;
+					Harness.Get<Button>(f, "btnOK").PerformClick();
+				}).Run(() => Harness.Click(frm, "btnVolumeIndicators_Click"));
+			Assert.True(Harness.Get<bool>(frm, "m_bVolume"));
+			Assert.False(Harness.Get<SplitContainer>(frm, "wndVolumeSplitter").Panel2Collapsed);
+			Assert.False(Harness.Get<SplitContainer>(frm, "wndVolumeSplitter2").Panel1Collapsed);
+			Assert.Single(Pane(frm, "ctlVMChart").CurveList);
 			Stop(frm);
 		}
 
