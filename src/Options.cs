@@ -861,11 +861,14 @@ namespace MilaTro
 
 					nIndex = ddlIndex.SelectedIndex;
 					nMarketCap = ddlMarketCap.SelectedIndex;
-					// A list with no selection makes Items[-1] throw. Because every SetValue comes
-					// after this, nothing is written in that case.
-					sIndustry = ddlIndustry.Items[ddlIndustry.SelectedIndex].ToString();
-					sPrice1 = ddlPrice1.Items[ddlPrice1.SelectedIndex].ToString();
-					sPrice2 = ddlPrice2.Items[ddlPrice2.SelectedIndex].ToString();
+					// A list with no selection, such as a stored industry that the market's list
+					// lacks, keeps "Any".
+					if (ddlIndustry.SelectedIndex >= 0)
+						sIndustry = ddlIndustry.Items[ddlIndustry.SelectedIndex].ToString();
+					if (ddlPrice1.SelectedIndex >= 0)
+						sPrice1 = ddlPrice1.Items[ddlPrice1.SelectedIndex].ToString();
+					if (ddlPrice2.SelectedIndex >= 0)
+						sPrice2 = ddlPrice2.Items[ddlPrice2.SelectedIndex].ToString();
 
 					if(optLow.Checked)
 						nRisk = 0;

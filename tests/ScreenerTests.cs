@@ -107,6 +107,8 @@ namespace MilaTro.Tests
 		[Fact]
 		public void OptionsOpensOnTheMenuItemsPageAndOKAppliesTheHorizons()
 		{
+			// An industry that the market's list no longer holds leaves that list unselected.
+			SaveOptions(2, 0, "Buggy Whips", "Any", "Any", 2, 0);
 			Main frm = Open(true);
 			string[] arHandlers = { "btnOptions_ButtonClick", "mOptionsType_Click", "mOptionsInvestment_Click", "mOptionsMarket_Click", "mOptionsIndustry_Click", "mOptionsPrice_Click", "mOptionsRisk_Click", "mOptionsStrength_Click", "mOptionsDividend_Click" };
 			string[] arPages = { "Signal", "Signal", "Investment", "Market", "Industry", "Price", "Risk", "Strength", "Dividend" };
@@ -128,6 +130,7 @@ namespace MilaTro.Tests
 				Harness.Get<CheckBox>(f, "chkLT").Checked = false;
 				Harness.Get<CheckBox>(f, "chkST").Checked = false;
 				Harness.Get<CheckBox>(f, "chkDT").Checked = true;
+				Harness.Get<RadioButton>(f, "optLongs").Checked = true;
 				Harness.Get<Button>(f, "btnOK").PerformClick();
 			}).Run(() => Harness.Click(frm, "mOptionsInvestment_Click"));
 			// "Any" and the eight industries of src/Database.sql.
@@ -135,6 +138,10 @@ namespace MilaTro.Tests
 			Assert.False(Harness.Get<bool>(frm, "bLTSignal"));
 			Assert.False(Harness.Get<bool>(frm, "bSTSignal"));
 			Assert.True(Harness.Get<bool>(frm, "bDTSignal"));
+			RegistryKey rkOptions = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Options");
+			Assert.Equal(0, rkOptions.GetValue("Type"));
+			Assert.Equal("Any", rkOptions.GetValue("Industry"));
+			rkOptions.Close();
 			frm.Close();
 
 			// OK kept the horizons in Settings too: back to the defaults for the tests that follow.
