@@ -379,7 +379,7 @@ namespace MilaTro
         private void Main_Shown(object sender, EventArgs e)
         {
             // The two Jet databases are opened here rather than in Load. A failed open is
-            // swallowed, which leaves the connection unopened for later queries.
+            // reported, and leaves the connection unopened for later queries.
             string strSQLData = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + @"\MilaTro.mdb";
             try
             {
@@ -390,7 +390,7 @@ namespace MilaTro
                 dbDatabase = new OleDbConnection( strSQLData );
                 dbDatabase.Open();
             }
-            catch (Exception) { }
+            catch (Exception) { MessageBox.Show("Unable to open the database!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error); }
 
             RegistryKey oRegKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\MilaTro\Settings");
             if (oRegKey == null)
@@ -732,8 +732,8 @@ namespace MilaTro
 
         /// <summary>
         /// Analyzes one symbol on a worker thread and writes the result to strTable. A row is added
-        /// to lstView only when the database write succeeds. An unknown symbol closes the status
-        /// form and shows an error instead.
+        /// to lstView only when the database write succeeds. An unknown symbol, a failed write or
+        /// any other error closes the status form and shows an error instead.
         /// </summary>
         private void Lookup(string strSymbol, string strTable, string strMessage, ref ListView lstView)
         {
@@ -743,9 +743,9 @@ namespace MilaTro
                     return;
             }
 
+            Status frmStatus = new Status();
             try
             {
-                Status frmStatus = new Status();
                 frmStatus.SetStatus(strMessage);
                 frmStatus.Show();
 
@@ -766,9 +766,12 @@ namespace MilaTro
 
                 if (StockAnalyze.IsExisting())
                 {
-                    if (AddDataToDatabase(StockAnalyze.Quote.Symbol, StockAnalyze, strTable))
+                    bool bSaved = AddDataToDatabase(StockAnalyze.Quote.Symbol, StockAnalyze, strTable);
+                    if (bSaved)
                         AddListItem(StockAnalyze, true, strTable, ref lstView);
                     frmStatus.Close();
+                    if (!bSaved)
+                        MessageBox.Show("Unable to save " + StockAnalyze.Quote.Symbol + "!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
@@ -776,7 +779,11 @@ namespace MilaTro
                     MessageBox.Show("Invalid Stock Symbol!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                frmStatus.Close();
+                MessageBox.Show("An unknown error occurred: Unable to look up " + strSymbol + "!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
         #endregion
     }

@@ -53,11 +53,12 @@ namespace MilaTro.Tests
 
 		/// <summary>
 		/// Shows Main as the program does after its constructor: Load, then Shown (the databases, the
-		/// lists, the watch list, the update question, answered No, and the server's message).
+		/// lists, the watch list, the update question, answered No, and the server's message); d
+		/// answers what comes before the update question.
 		/// </summary>
-		public static void Start(Main frm)
+		public static void Start(Main frm, Dialogs d = null)
 		{
-			Answer().Message("No").Run(delegate
+			(d ?? Answer()).Message("No").Run(delegate
 			{
 				frm.Show();
 				DateTime dtEnd = DateTime.Now.AddSeconds(60);

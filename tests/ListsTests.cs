@@ -77,6 +77,28 @@ namespace MilaTro.Tests
 		}
 
 		[Fact]
+		public void ADatabaseThatCannotBeOpenedIsReportedAtStartAndOnLookup()
+		{
+			string strPath = System.IO.Path.Combine(Application.StartupPath, "MilaTro.mdb");
+			System.IO.File.Move(strPath, strPath + ".away");
+			try
+			{
+				Main frm = Harness.CreateMain();
+				Harness.Dialogs d = Harness.Answer().Message();
+				Harness.Start(frm, d);
+				Assert.Equal("Unable to open the database!", d.Messages[0]);
+				Assert.Equal("Unable to save ACME!", Enter<Lookup>(frm, "btnLookup_Click", "ACME", true).Messages[0]);
+				Assert.Empty(Symbols(frm, "lstLookup"));
+				Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Status && f.Visible);
+				frm.Close();
+			}
+			finally
+			{
+				System.IO.File.Move(strPath + ".away", strPath);
+			}
+		}
+
+		[Fact]
 		public void CompanyDatabaseLooksUpTheChosenCompany()
 		{
 			Main frm = Open();
