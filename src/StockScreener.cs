@@ -411,7 +411,7 @@ namespace MilaTro
 					bool bFound = false;
 					string strSpecial = "";
 
-					for (int j = nS; j >= 0; j--)
+					for (int j = nS - 1; j >= 0; j--)
 					{
 						strSpecial = str.Substring(j,1) + strSpecial;
 
