@@ -20,9 +20,9 @@ namespace MilaTro
                 // The old rows are cleared before loading, so a failed or empty load leaves the
                 // list empty rather than showing stale results.
                 lstEarnings.Items.Clear();
+                Status f_Status = new Status();
                 try
                 {
-                    Status f_Status = new Status();
                     f_Status.SetStatus("Loading.. Please Wait...");
                     f_Status.Show();
 
@@ -36,7 +36,8 @@ namespace MilaTro
                     f_UpdateThread.Start();
                     // The loader runs on its own thread, and this loop pumps messages until it
                     // ends so the status window keeps painting. Other UI events can also run
-                    // during this loop, including another click on this button.
+                    // during this loop; this button is off until the list is filled.
+                    btnLoadEarnings.Enabled = false;
                     while (f_UpdateThread.IsAlive)
                     {
                         Application.DoEvents();
@@ -148,15 +149,19 @@ namespace MilaTro
                             lstEarnings.Items.Add(f_ListViewItem);
                         }
                     }
-                    // If an exception is thrown, this line is skipped and the status window stays
-                    // open.
                     f_Status.Close();
                 }
                 catch (Exception)
                 {
+                    f_Status.Close();
+                    lstEarnings.Items.Clear();
+                    MessageBox.Show("An unknown error occurred: Unable to load the Earnings Releases!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
-                // This runs after both success and a swallowed exception, so a failed load looks
-                // the same to the user as an empty result.
+                finally
+                {
+                    btnLoadEarnings.Enabled = true;
+                }
                 if (lstEarnings.Items.Count <= 0)
                 {
                     MessageBox.Show("Sorry! No Earnings Releases available for the Date/Period you selected!", "Earnings Releases", MessageBoxButtons.OK, MessageBoxIcon.Information);
