@@ -1267,7 +1267,7 @@ namespace MilaTro
             this.mStatisticPreferences});
             this.ctmStatistics.Name = "ctmReport";
             this.ctmStatistics.Size = new System.Drawing.Size(145, 26);
-            this.ctmStatistics.Click += new System.EventHandler(this.mToolsStatisticPreferences_Click);
+            this.mStatisticPreferences.Click += new System.EventHandler(this.mToolsStatisticPreferences_Click);
             // 
             // mStatisticPreferences
             // 
@@ -1323,7 +1323,7 @@ namespace MilaTro
             this.mFinancialPreferences});
             this.ctmFinancials.Name = "ctmReport";
             this.ctmFinancials.Size = new System.Drawing.Size(145, 26);
-            this.ctmFinancials.Click += new System.EventHandler(this.mToolsFinancialPreferences_Click);
+            this.mFinancialPreferences.Click += new System.EventHandler(this.mToolsFinancialPreferences_Click);
             // 
             // mFinancialPreferences
             // 
