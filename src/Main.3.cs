@@ -538,16 +538,11 @@ namespace MilaTro
                     oRegKey.SetValue("ELH10", lstEarnings.Columns[9].Width);
                     oRegKey.SetValue("ELH11", lstEarnings.Columns[10].Width);
 
-                    // Only the collapsed state is written here. An expanded panel keeps whatever
-                    // distance is already stored.
-                    if (wndChartSplitter.Panel1Collapsed)
-                        oRegKey.SetValue("CSplitter", 0);
-                    if (wndChartSplitter2.Panel1Collapsed)
-                        oRegKey.SetValue("CSplitter2", 0);
-                    if (wndVolumeSplitter.Panel1Collapsed)
-                        oRegKey.SetValue("CVSplitter", 0);
-                    if (wndVolumeSplitter2.Panel1Collapsed)
-                        oRegKey.SetValue("CVSplitter2", 0);
+                    // A collapsed panel is written as 0, an expanded one as its distance.
+                    oRegKey.SetValue("CSplitter", wndChartSplitter.Panel1Collapsed ? 0 : wndChartSplitter.SplitterDistance);
+                    oRegKey.SetValue("CSplitter2", wndChartSplitter2.Panel1Collapsed ? 0 : wndChartSplitter2.SplitterDistance);
+                    oRegKey.SetValue("CVSplitter", wndVolumeSplitter.Panel1Collapsed ? 0 : wndVolumeSplitter.SplitterDistance);
+                    oRegKey.SetValue("CVSplitter2", wndVolumeSplitter2.Panel1Collapsed ? 0 : wndVolumeSplitter2.SplitterDistance);
                 }
                 catch (Exception) { }
                 finally { oRegKey.Close(); }
