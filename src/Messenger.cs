@@ -104,7 +104,7 @@ namespace MilaTro
 				string strBuffer = null;
 				int nCount = 0;
 				Stream pStream;
-				Encoding pASCII = Encoding.ASCII;
+				Encoding pUTF8 = Encoding.UTF8;
 
 				HttpWebRequest pRequest = (HttpWebRequest)WebRequest.Create(strURL);
 				pRequest.Timeout = 10000;
@@ -118,7 +118,7 @@ namespace MilaTro
 					nCount = pStream.Read(bBuffer, 0, bBuffer.Length);
 					if (nCount != 0)
 					{
-						strBuffer = pASCII.GetString(bBuffer, 0, nCount);
+						strBuffer = pUTF8.GetString(bBuffer, 0, nCount);
 						sb.Append(strBuffer);
 					}
 				} while (nCount > 0);
