@@ -463,6 +463,7 @@ namespace MilaTro
 		{
 			Indicators dlg = new Indicators();
 			dlg.ShowDialog();
+			dlg.Dispose();
 		}
 
         /// <summary>
@@ -472,6 +473,7 @@ namespace MilaTro
         {
             VolumeIndicators dlg = new VolumeIndicators();
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
 		/// <summary>
