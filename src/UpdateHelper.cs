@@ -16,6 +16,7 @@ namespace MilaTro
 		public void Run()
 		{
 			bDownloaded = false;
+			FileStream pFileOut = null;
 
 			try
 			{
@@ -23,7 +24,7 @@ namespace MilaTro
 
 				if (!String.IsNullOrEmpty(strURLPath))
 				{
-					FileStream pFileOut = new FileStream(strFilePath, FileMode.Create, FileAccess.Write, FileShare.None);
+					pFileOut = new FileStream(strFilePath, FileMode.Create, FileAccess.Write, FileShare.None);
 					byte[] buffer = new byte[2048]; 
  
 					WebRequest pRequest = WebRequest.Create(strURLPath); 
@@ -53,6 +54,8 @@ namespace MilaTro
 			}
 			catch (Exception ex)
 			{
+				if (pFileOut != null)
+					pFileOut.Close();
 				MessageBox.Show(ex.ToString());
 			}
 		}
