@@ -448,8 +448,8 @@ namespace MilaTro.WebServer
 				.Where(c => q["im"].Length == 0 || c.In("indices", q["im"]))
 				.Where(c => measures.All(m => Within(m.Value(c), Bound(q[m.Key + "min"]), Bound(q[m.Key + "max"]))))
 				.OrderBy(c => double.IsNaN(c.N("pe")) ? 1 : 0).ThenBy(c => down ? -c.N("pe") : c.N("pe")).ThenBy(c => c.Symbol).ToList();
-			Match lead = Regex.Match(q["b"], @"^\d+");
-			int from = lead.Success ? int.Parse(lead.Value) : 0;
+			int from;
+			int.TryParse(q["b"], out from);
 			var page = hits.Skip(from).Take(PageSize).ToList();
 
 			var sb = new StringBuilder("<p><a href=\"http://finance.yahoo.com/q?s=\">Get Quotes</a></p>\n");
